@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System;
+
+namespace FiskalizacijaSI
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.fu.gov.si/", IncludeInSchema=false)]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        NameForeign,
+        
+        /// <remarks/>
+        TaxNumber,
+    }
+}

@@ -1,0 +1,93 @@
+using FiskalizacijaSI;
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+
+namespace FiskalizacijaSI.Utils
+{
+    /// <summary>
+    /// Computes the invoice protection code: an MD5 hex digest of an RSA SHA-256 signature over the
+    /// concatenated invoice fields.
+    /// </summary>
+    public class ZOI
+    {
+        /// <summary>
+        /// Izračun ZOI stringa temeljem certifikata i unesenih podataka o računu tj. računaj ZOI string
+        /// </summary>
+        /// <param name="davcna">DavcnaStevilka iz prijave poslovnog prostora</param>
+        /// <param name="datumIVrijemeIzdavanja">Datum izdavanja računa</param>
+        /// <param name="brojcanaOznakaRacuna">BrojcanaOznakaRacuna iz zaglavlja računa</param>
+        /// <param name="OznakaPoslovnogProstora">OznakaPoslovnogProstora iz Items</param>
+        /// <param name="oznakaNaplatnogUredjaja">OznakaNaplatnogUredjaja iz Itmes</param>
+        /// <param name="ukupniIznosRacuna">PaymentAmount iz zaglavlja računa</param>
+        /// <param name="certPath">Putanja certifikata</param>
+        /// <param name="certPass">Zaporka certifikata</param>
+        /// <param name="error">Info o eventualnoj greški</param>
+        /// <returns></returns>
+        public static string Izracunaj(string davcna, DateTime datumIVrijemeIzdavanja, string brojcanaOznakaRacuna, string OznakaPoslovnogProstora, string oznakaNaplatnogUredjaja, string ukupniIznosRacuna, string certPath, string certPass, out string error)
+        {
+            error = "";
+            // Field order and formats are part of the signed input, so changing either changes the
+            // code. The date always has two-digit parts, so hour 9 becomes "09".
+            string stringZaZOI = davcna;
+            // ':' in a custom format is the culture's time separator, so the current culture can
+            // change this text.
+            stringZaZOI += datumIVrijemeIzdavanja.ToString("dd.MM.yyyy HH:mm:ss");
+            stringZaZOI += brojcanaOznakaRacuna;
+            stringZaZOI += OznakaPoslovnogProstora;
+            stringZaZOI += oznakaNaplatnogUredjaja;
+            stringZaZOI += ukupniIznosRacuna;
+
+            try
+            {
+                X509Certificate2 certifikat = new X509Certificate2(certPath, certPass);
+
+                // ASCII turns any non-ASCII character into '?' before signing.
+                byte[] podaci = Encoding.ASCII.GetBytes(stringZaZOI);
+
+                // The cast throws if the key is not CSP-backed. That failure is caught below like
+                // any other.
+                RSACryptoServiceProvider rsacsp = (RSACryptoServiceProvider)certifikat.PrivateKey;
+                CspParameters cspParams = new CspParameters();
+                cspParams.KeyContainerName = rsacsp.CspKeyContainerInfo.KeyContainerName;
+                // Maps the CSP key number to the CryptoAPI values: 1 for exchange, 2 for
+                // signature.
+                cspParams.KeyNumber = rsacsp.CspKeyContainerInfo.KeyNumber == KeyNumber.Exchange ? 1 : 2;
+                // A new provider is opened on the same key container and key number.
+                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(cspParams);
+
+                byte[] rsaPotpis = rsa.SignData(podaci, CryptoConfig.MapNameToOID("SHA256"));
+
+                MD5 md5Hasher = MD5.Create();
+
+                string hash = GetMd5Hash(md5Hasher, rsaPotpis);
+
+                return hash;
+            }
+            catch (Exception ex)
+            {
+                error = ex.Message;
+                return CentralniInformacijskiSustav.greskaZKI;
+            }
+        }
+
+        /// <summary>
+        /// Two lowercase hex digits per byte, for example 0x0A becomes "0a". A 16-byte MD5 gives 32
+        /// characters.
+        /// </summary>
+        private static string GetMd5Hash(MD5 md5Hash, byte[] input)
+        {
+            byte[] data = md5Hash.ComputeHash(input);
+
+            StringBuilder sBuilder = new StringBuilder();
+
+            for (int i = 0; i < data.Length; i++)
+            {
+                sBuilder.Append(data[i].ToString("x2"));
+            }
+
+            return sBuilder.ToString();
+        }
+	}
+}
