@@ -46,18 +46,9 @@ namespace FiskalizacijaSI.Utils
                 // ASCII turns any non-ASCII character into '?' before signing.
                 byte[] podaci = Encoding.ASCII.GetBytes(stringZaZOI);
 
-                // The cast throws if the key is not CSP-backed. That failure is caught below like
-                // any other.
-                RSACryptoServiceProvider rsacsp = (RSACryptoServiceProvider)certifikat.PrivateKey;
-                CspParameters cspParams = new CspParameters();
-                cspParams.KeyContainerName = rsacsp.CspKeyContainerInfo.KeyContainerName;
-                // Maps the CSP key number to the CryptoAPI values: 1 for exchange, 2 for
-                // signature.
-                cspParams.KeyNumber = rsacsp.CspKeyContainerInfo.KeyNumber == KeyNumber.Exchange ? 1 : 2;
-                // A new provider is opened on the same key container and key number.
-                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(cspParams);
+                RSA rsa = certifikat.GetRSAPrivateKey();
 
-                byte[] rsaPotpis = rsa.SignData(podaci, CryptoConfig.MapNameToOID("SHA256"));
+                byte[] rsaPotpis = rsa.SignData(podaci, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
 
                 MD5 md5Hasher = MD5.Create();
 
