@@ -11,25 +11,14 @@ namespace FiskalizacijaSI {
     /// </summary>
     public class EntityBase<T> {
         
-        private static XmlSerializer serializer;
-        
-        private static XmlSerializer Serializer {
-            get {
-                if ((serializer == null)) {
-                    serializer = new XmlSerializer(typeof(T));
-                }
-                return serializer;
-            }
-        }
-        
-        public virtual string Serialize() {
+        public string Serialize() {
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             namespaces.Add("fu", "http://www.fu.gov.si/");
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Encoding = new UTF8Encoding(false);
             using (MemoryStream memoryStream = new MemoryStream()) {
                 using (XmlWriter xmlWriter = XmlWriter.Create(memoryStream, settings)) {
-                    Serializer.Serialize(xmlWriter, this, namespaces);
+                    new XmlSerializer(typeof(T)).Serialize(xmlWriter, this, namespaces);
                 }
                 return settings.Encoding.GetString(memoryStream.ToArray());
             }
