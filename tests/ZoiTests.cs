@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.IO;
 using FiskalizacijaSI;
 using FiskalizacijaSI.Utils;
@@ -23,6 +25,20 @@ namespace FiskalizacijaSI.Tests
             // printf '%s' "1234567815.08.2026 09:05:03123P1BLAG1100.50" | openssl dgst -sha256 -sign key.pem | md5sum
             Assert.Equal("b65ce39125b796a4d375c3b590d8bc90", zoi);
             Assert.Equal("", error);
+
+            // The signed date text must not follow the current culture's time separator.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            CultureInfo drugaKultura = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            drugaKultura.DateTimeFormat.TimeSeparator = ".";
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = drugaKultura;
+                Assert.Equal(zoi, ZOI.Izracunaj("12345678", new DateTime(2026, 8, 15, 9, 5, 3), "123", "P1", "BLAG1", "100.50", Certifikat, "test", out error));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
         }
 
         [Fact]

@@ -234,7 +234,7 @@ namespace FiskalizacijaSI.Utils
 
                 poruka = poruka.Replace("<fu:HouseNumberAdditional />", "");
                 poruka = poruka.Replace("<fu:SpecialNotes />", "");
-                poruka = poruka.Replace("<fu:/ClosingTag />", "");
+                poruka = poruka.Replace("<fu:ClosingTag />", "");
                 poruka = poruka.Replace("<fu:ClosingTag>O</fu:ClosingTag>", "");
             }
             catch (Exception ex)

@@ -1,5 +1,6 @@
 using FiskalizacijaSI;
 using System;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -31,9 +32,8 @@ namespace FiskalizacijaSI.Utils
             // Field order and formats are part of the signed input, so changing either changes the
             // code. The date always has two-digit parts, so hour 9 becomes "09".
             string stringZaZOI = davcna;
-            // ':' in a custom format is the culture's time separator, so the current culture can
-            // change this text.
-            stringZaZOI += datumIVrijemeIzdavanja.ToString("dd.MM.yyyy HH:mm:ss");
+            // The invariant culture keeps ':' and the Gregorian calendar whatever the current culture.
+            stringZaZOI += datumIVrijemeIzdavanja.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             stringZaZOI += brojcanaOznakaRacuna;
             stringZaZOI += OznakaPoslovnogProstora;
             stringZaZOI += oznakaNaplatnogUredjaja;
