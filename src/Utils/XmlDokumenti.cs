@@ -304,12 +304,12 @@ namespace FiskalizacijaSI.Utils
             Razno.FormatirajEchoPoruku(ref poruka);
             // The message is inserted unescaped, so any markup in it must itself be well-formed or
             // LoadXml throws.
-            string poruka1 = string.Format("<fu:EchoRequest xmlns:fu=\"http://www.fu.gov.si/\">{0}</fu:EchoRequest>", poruka);
+            string echoZahtjev = string.Format("<fu:EchoRequest xmlns:fu=\"http://www.fu.gov.si/\">{0}</fu:EchoRequest>", poruka);
 
             try
             {
                 dokument = new XmlDocument();
-                dokument.LoadXml(poruka1);
+                dokument.LoadXml(echoZahtjev);
             }
             catch (Exception ex)
             {
@@ -368,7 +368,7 @@ namespace FiskalizacijaSI.Utils
                     sbDokument.Append(String.Format(" {0}=\"{1}\"", dokument.DocumentElement.Attributes[i].Name, dokument.DocumentElement.Attributes[i].Value));
                 }
                 sbDokument.Append(">");
-                sbDokument.Append(String.Format("{0}", dokument.DocumentElement.InnerXml));
+                sbDokument.Append(dokument.DocumentElement.InnerXml);
                 sbDokument.Append(String.Format("</{0}>", dokument.DocumentElement.Name));
 
                 sbDokument.Append("</soapenv:Body>");
