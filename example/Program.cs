@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Xml;
-using FiskalizacijaSI;
 using FiskalizacijaSI.Utils;
 
 namespace FiskalizacijaSI.Example

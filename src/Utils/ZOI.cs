@@ -1,4 +1,3 @@
-using FiskalizacijaSI;
 using System;
 using System.Globalization;
 using System.Security.Cryptography;
@@ -20,7 +19,7 @@ namespace FiskalizacijaSI.Utils
         /// <param name="datumIVrijemeIzdavanja">Datum izdavanja računa</param>
         /// <param name="brojcanaOznakaRacuna">BrojcanaOznakaRacuna iz zaglavlja računa</param>
         /// <param name="OznakaPoslovnogProstora">OznakaPoslovnogProstora iz Items</param>
-        /// <param name="oznakaNaplatnogUredjaja">OznakaNaplatnogUredjaja iz Itmes</param>
+        /// <param name="oznakaNaplatnogUredjaja">OznakaNaplatnogUredjaja iz Items</param>
         /// <param name="ukupniIznosRacuna">PaymentAmount iz zaglavlja računa</param>
         /// <param name="certPath">Putanja certifikata</param>
         /// <param name="certPass">Zaporka certifikata</param>
